@@ -15,9 +15,9 @@ public static class Scenes {
 
     /// <summary>
     /// Builds the scene "FlashScene" or "Room_3" … "Room_8" as its Unity scene would hold it and
-    /// returns its script. A room's script sits on the room object beside RotateObject; puzzle k
-    /// (letters A, B, …) has its target at X = Y = 40·k, Z = 0, a solve window of ±5 (Z 0 … 5) and a
-    /// near window of ±20 (Z 0 … 20).
+    /// returns its script. A room's script sits on an object of its own, apart from the room object
+    /// with RotateObject that it turns; puzzle k (letters A, B, …) has its target at X = Y = 40·k,
+    /// Z = 0, a solve window of ±5 (Z 0 … 5) and a near window of ±20 (Z 0 … 20).
     /// </summary>
     public static MonoBehaviour Load(string name) {
         EngineLoop.NewScene();
@@ -30,9 +30,9 @@ public static class Scenes {
         finishPanel.SetActive(false);
         new GameObject("PausePanel").AddComponent<PausePanel>().FinishPanel = finishPanel;
 
-        var roomObject = new GameObject(name);
+        var roomObject = new GameObject("Room");
         roomObject.AddComponent<RotateObject>();
-        var room = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(roomObject, null);
+        var room = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(new GameObject(name), null);
         foreach (var field in type.GetFields()) {
             if (field.FieldType == typeof(Transform)) {
                 field.SetValue(room, roomObject.transform);
@@ -56,6 +56,9 @@ public static class Scenes {
         }
         return room;
     }
+
+    /// <summary>The room object that a room's script turns.</summary>
+    public static Transform RoomOf(MonoBehaviour room) => (Transform)room.GetType().GetField("RoomGameObject").GetValue(room);
 
     /// <summary>Runs one frame, with the mouse button held and moved by dx, dy, or up.</summary>
     public static void Frame(float dx, float dy, bool held) {
@@ -83,7 +86,7 @@ public static class Scenes {
         }
         var slots = HintSystem.hintSystem.puzzleCount;
         for (var i = 0; i < slots.Length; i++) seen["hint" + i] = slots[i] ? $"hint slot {i} set" : "";
-        seen["Stop"] = room.GetComponent<RotateObject>().Stop ? "room stopped" : "";
+        seen["Stop"] = RoomOf(room).GetComponent<RotateObject>().Stop ? "room stopped" : "";
         seen["FinishPanel"] = PausePanel.Pause.FinishPanel.activeSelf ? "finish panel shown" : "";
         return seen;
     }
@@ -125,7 +128,7 @@ public static class Scenes {
             Frame(dx, dy, mouse.Length > 0);
             var after = Look(script);
             var changed = after.Where(p => p.Value != "" && (!before.TryGetValue(p.Key, out var was) || was != p.Value));
-            var angles = script.transform.eulerAngles;
+            var angles = RoomOf(script).eulerAngles;
             Console.WriteLine($"frame {++frame}: ({angles.x}, {angles.y}, {angles.z}) {string.Join(", ", changed.Select(p => p.Value))}");
             before = after;
         }

@@ -148,9 +148,8 @@ public class Room_3 : MonoBehaviour {
 
 	void Update () 
 	{
-		// The lower bound reads RoomGameObject but the upper bound reads this component's own
-		// transform, so both only test the same rotation when this script sits on the room object.
-		if (!Task1 && RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX && transform.eulerAngles.x <= BarAlessThanX) 
+		// Both bounds read RoomGameObject, so this script need not sit on the room object.
+		if (!Task1 && RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarAlessThanX) 
 		{
 			BarX = true;
 		} 
@@ -159,7 +158,7 @@ public class Room_3 : MonoBehaviour {
 			BarX = false;
 		}
 
-		if (!Task1 && RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY && transform.eulerAngles.y <= BarAlessThanY) 
+		if (!Task1 && RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarAlessThanY) 
 		{
 			BarY = true;
 		} 
@@ -168,7 +167,7 @@ public class Room_3 : MonoBehaviour {
 			BarY = false;
 		}
 
-		if (!Task1 && RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ && transform.eulerAngles.z <= BarAlessThanZ) 
+		if (!Task1 && RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarAlessThanZ) 
 		{
 			BarZ = true;
 		} 
@@ -189,7 +188,7 @@ public class Room_3 : MonoBehaviour {
 
 
 
-		if (!Task1 && RoomGameObject.transform.eulerAngles.x >= AmoreThanX && transform.eulerAngles.x <= AlessThanX) 
+		if (!Task1 && RoomGameObject.transform.eulerAngles.x >= AmoreThanX && RoomGameObject.transform.eulerAngles.x <= AlessThanX) 
 		{
 			X = true;
 		} 
@@ -198,7 +197,7 @@ public class Room_3 : MonoBehaviour {
 			X = false;
 		}
 
-		if (!Task1 && RoomGameObject.transform.eulerAngles.y >= AmoreThanY && transform.eulerAngles.y <= AlessThanY) 
+		if (!Task1 && RoomGameObject.transform.eulerAngles.y >= AmoreThanY && RoomGameObject.transform.eulerAngles.y <= AlessThanY) 
 		{
 			Y = true;
 		} 
@@ -207,7 +206,7 @@ public class Room_3 : MonoBehaviour {
 			Y = false;
 		}
 
-		if (!Task1 && RoomGameObject.transform.eulerAngles.z >= AmoreThanZ && transform.eulerAngles.z <= AlessThanZ) 
+		if (!Task1 && RoomGameObject.transform.eulerAngles.z >= AmoreThanZ && RoomGameObject.transform.eulerAngles.z <= AlessThanZ) 
 		{
 			Z = true;
 		} 
@@ -263,7 +262,7 @@ public class Room_3 : MonoBehaviour {
 
 
 
-		if (!Task2 && RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX && transform.eulerAngles.x <= BarBlessThanX) 
+		if (!Task2 && RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarBlessThanX) 
 		{
 			Bar2X = true;
 		} 
@@ -272,7 +271,7 @@ public class Room_3 : MonoBehaviour {
 			Bar2X = false;
 		}
 
-		if (!Task2 && RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY && transform.eulerAngles.y <= BarBlessThanY) 
+		if (!Task2 && RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarBlessThanY) 
 		{
 			Bar2Y = true;
 		} 
@@ -281,7 +280,7 @@ public class Room_3 : MonoBehaviour {
 			Bar2Y = false;
 		}
 
-		if (!Task2 && RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ && transform.eulerAngles.z <= BarBlessThanZ) 
+		if (!Task2 && RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarBlessThanZ) 
 		{
 			Bar2Z = true;
 		} 
@@ -301,7 +300,7 @@ public class Room_3 : MonoBehaviour {
 
 
 
-		if (!Task2 && RoomGameObject.transform.eulerAngles.x >= BmoreThanX && transform.eulerAngles.x <= BlessThanX) 
+		if (!Task2 && RoomGameObject.transform.eulerAngles.x >= BmoreThanX && RoomGameObject.transform.eulerAngles.x <= BlessThanX) 
 		{
 			X2 = true;
 		} 
@@ -310,7 +309,7 @@ public class Room_3 : MonoBehaviour {
 			X2 = false;
 		}
 
-		if (!Task2 && RoomGameObject.transform.eulerAngles.y >= BmoreThanY && transform.eulerAngles.y <= BlessThanY) 
+		if (!Task2 && RoomGameObject.transform.eulerAngles.y >= BmoreThanY && RoomGameObject.transform.eulerAngles.y <= BlessThanY) 
 		{
 			Y2 = true;
 		} 
@@ -319,7 +318,7 @@ public class Room_3 : MonoBehaviour {
 			Y2 = false;
 		}
 
-		if (!Task2 && RoomGameObject.transform.eulerAngles.z >= BmoreThanZ && transform.eulerAngles.z <= BlessThanZ) 
+		if (!Task2 && RoomGameObject.transform.eulerAngles.z >= BmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BlessThanZ) 
 		{
 			Z2 = true;
 		} 
@@ -367,7 +366,7 @@ public class Room_3 : MonoBehaviour {
 
 
 
-		if (!Task3 && RoomGameObject.transform.eulerAngles.x >= BarCmoreThanX && transform.eulerAngles.x <= BarClessThanX) 
+		if (!Task3 && RoomGameObject.transform.eulerAngles.x >= BarCmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarClessThanX) 
 		{
 			Bar3X = true;
 		} 
@@ -376,7 +375,7 @@ public class Room_3 : MonoBehaviour {
 			Bar3X = false;
 		}
 
-		if (!Task3 && RoomGameObject.transform.eulerAngles.y >= BarCmoreThanY && transform.eulerAngles.y <= BarClessThanY) 
+		if (!Task3 && RoomGameObject.transform.eulerAngles.y >= BarCmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarClessThanY) 
 		{
 			Bar3Y = true;
 		} 
@@ -385,7 +384,7 @@ public class Room_3 : MonoBehaviour {
 			Bar3Y = false;
 		}
 
-		if (!Task3 && RoomGameObject.transform.eulerAngles.z >= BarCmoreThanZ && transform.eulerAngles.z <= BarClessThanZ) 
+		if (!Task3 && RoomGameObject.transform.eulerAngles.z >= BarCmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarClessThanZ) 
 		{
 			Bar3Z = true;
 		} 
@@ -406,7 +405,7 @@ public class Room_3 : MonoBehaviour {
 
 
 
-		if (!Task3 && RoomGameObject.transform.eulerAngles.x >= CmoreThanX && transform.eulerAngles.x <= ClessThanX) 
+		if (!Task3 && RoomGameObject.transform.eulerAngles.x >= CmoreThanX && RoomGameObject.transform.eulerAngles.x <= ClessThanX) 
 		{
 			X3 = true;
 		} 
@@ -415,7 +414,7 @@ public class Room_3 : MonoBehaviour {
 			X3 = false;
 		}
 
-		if (!Task3 && RoomGameObject.transform.eulerAngles.y >= CmoreThanY && transform.eulerAngles.y <= ClessThanY) 
+		if (!Task3 && RoomGameObject.transform.eulerAngles.y >= CmoreThanY && RoomGameObject.transform.eulerAngles.y <= ClessThanY) 
 		{
 			Y3 = true;
 		} 
@@ -424,7 +423,7 @@ public class Room_3 : MonoBehaviour {
 			Y3 = false;
 		}
 
-		if (!Task3 && RoomGameObject.transform.eulerAngles.z >= CmoreThanZ && transform.eulerAngles.z <= ClessThanZ) 
+		if (!Task3 && RoomGameObject.transform.eulerAngles.z >= CmoreThanZ && RoomGameObject.transform.eulerAngles.z <= ClessThanZ) 
 		{
 			Z3 = true;
 		} 

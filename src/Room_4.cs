@@ -104,9 +104,8 @@ public class Room_4 : MonoBehaviour {
 	void Update () 
 	{
 
-		// As in Room_3, the lower bound reads RoomGameObject and the upper bound this object's own
-		// transform.
-		if (RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX && transform.eulerAngles.x <= BarAlessThanX) 
+		// As in Room_3, both bounds read RoomGameObject.
+		if (RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarAlessThanX) 
 		{
 			BarX = true;
 		} 
@@ -115,7 +114,7 @@ public class Room_4 : MonoBehaviour {
 			BarX = false;
 		}
 
-		if (RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY && transform.eulerAngles.y <= BarAlessThanY) 
+		if (RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarAlessThanY) 
 		{
 			BarY = true;
 		} 
@@ -124,7 +123,7 @@ public class Room_4 : MonoBehaviour {
 			BarY = false;
 		}
 
-		if (RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ && transform.eulerAngles.z <= BarAlessThanZ) 
+		if (RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarAlessThanZ) 
 		{
 			BarZ = true;
 		} 
@@ -133,9 +132,9 @@ public class Room_4 : MonoBehaviour {
 			BarZ = false;
 		}
 
-		// Unlike Room_3, these flags have no Task1 gate, so the first hint group can stay visible
-		// after the first puzzle is solved.
-		if (BarX && BarY && BarZ) 
+		// Unlike Room_3, these flags have no Task1 gate, so the group itself checks Task1 to stay
+		// hidden after the first puzzle is solved.
+		if (!Task1 && BarX && BarY && BarZ) 
 		{
 			BarGrp.SetActive (true);
 		} 
@@ -147,7 +146,7 @@ public class Room_4 : MonoBehaviour {
 
 
 
-		if (!Task1 && RoomGameObject.transform.eulerAngles.x >= AmoreThanX && transform.eulerAngles.x <= AlessThanX) 
+		if (!Task1 && RoomGameObject.transform.eulerAngles.x >= AmoreThanX && RoomGameObject.transform.eulerAngles.x <= AlessThanX) 
 		{
 			X = true;
 		} 
@@ -156,7 +155,7 @@ public class Room_4 : MonoBehaviour {
 			X = false;
 		}
 
-		if (!Task1 && RoomGameObject.transform.eulerAngles.y >= AmoreThanY && transform.eulerAngles.y <= AlessThanY) 
+		if (!Task1 && RoomGameObject.transform.eulerAngles.y >= AmoreThanY && RoomGameObject.transform.eulerAngles.y <= AlessThanY) 
 		{
 			Y = true;
 		} 
@@ -165,7 +164,7 @@ public class Room_4 : MonoBehaviour {
 			Y = false;
 		}
 
-		if (!Task1 && RoomGameObject.transform.eulerAngles.z >= AmoreThanZ && transform.eulerAngles.z <= AlessThanZ) 
+		if (!Task1 && RoomGameObject.transform.eulerAngles.z >= AmoreThanZ && RoomGameObject.transform.eulerAngles.z <= AlessThanZ) 
 		{
 			Z = true;
 		} 
@@ -217,7 +216,7 @@ public class Room_4 : MonoBehaviour {
 
 		// BarX, BarY and BarZ are reused here, overwriting the first puzzle's values; the earlier
 		// BarGrp decision has already been made this frame.
-		if (Task1 && RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX && transform.eulerAngles.x <= BarBlessThanX) 
+		if (Task1 && RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarBlessThanX) 
 		{
 			BarX = true;
 		} 
@@ -226,7 +225,7 @@ public class Room_4 : MonoBehaviour {
 			BarX = false;
 		}
 
-		if (Task1 && RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY && transform.eulerAngles.y <= BarBlessThanY) 
+		if (Task1 && RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarBlessThanY) 
 		{
 			BarY = true;
 		} 
@@ -235,7 +234,7 @@ public class Room_4 : MonoBehaviour {
 			BarY = false;
 		}
 
-		if (Task1 && RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ && transform.eulerAngles.z <= BarBlessThanZ) 
+		if (Task1 && RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarBlessThanZ) 
 		{
 			BarZ = true;
 		} 
@@ -255,7 +254,7 @@ public class Room_4 : MonoBehaviour {
 
 
 
-		if (Task1 && RoomGameObject.transform.eulerAngles.x >= BmoreThanX && transform.eulerAngles.x <= BlessThanX) 
+		if (Task1 && RoomGameObject.transform.eulerAngles.x >= BmoreThanX && RoomGameObject.transform.eulerAngles.x <= BlessThanX) 
 		{
 			X2 = true;
 		} 
@@ -264,7 +263,7 @@ public class Room_4 : MonoBehaviour {
 			X2 = false;
 		}
 
-		if (Task1 && RoomGameObject.transform.eulerAngles.y >= BmoreThanY && transform.eulerAngles.y <= BlessThanY) 
+		if (Task1 && RoomGameObject.transform.eulerAngles.y >= BmoreThanY && RoomGameObject.transform.eulerAngles.y <= BlessThanY) 
 		{
 			Y2 = true;
 		} 
@@ -273,7 +272,7 @@ public class Room_4 : MonoBehaviour {
 			Y2 = false;
 		}
 
-		if (Task1 && RoomGameObject.transform.eulerAngles.z >= BmoreThanZ && transform.eulerAngles.z <= BlessThanZ) 
+		if (Task1 && RoomGameObject.transform.eulerAngles.z >= BmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BlessThanZ) 
 		{
 			Z2 = true;
 		} 

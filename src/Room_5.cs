@@ -158,15 +158,15 @@ public class Room_5 : MonoBehaviour {
     private void Update() {
         //Task 1 !!!!!!!!!!!!!!!!!!!!!!!!!!!!!!
         //bar
-        if (RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX) { if (transform.eulerAngles.x <= BarAlessThanX) { BarX = true; } else { BarX = false; } } else { BarX = false; }
-        if (RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY) { if (transform.eulerAngles.y <= BarAlessThanY) { BarY = true; } else { BarY = false; } } else { BarY = false; }
-        if (RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ) { if (transform.eulerAngles.z <= BarAlessThanZ) { BarZ = true; } else { BarZ = false; } } else { BarZ = false; }
-        if (BarX && BarY && BarZ) { BarGrp.SetActive(true); } else { BarGrp.SetActive(false); }
+        if (RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX) { if (RoomGameObject.transform.eulerAngles.x <= BarAlessThanX) { BarX = true; } else { BarX = false; } } else { BarX = false; }
+        if (RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY) { if (RoomGameObject.transform.eulerAngles.y <= BarAlessThanY) { BarY = true; } else { BarY = false; } } else { BarY = false; }
+        if (RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ) { if (RoomGameObject.transform.eulerAngles.z <= BarAlessThanZ) { BarZ = true; } else { BarZ = false; } } else { BarZ = false; }
+        if (!Task1 && BarX && BarY && BarZ) { BarGrp.SetActive(true); } else { BarGrp.SetActive(false); }
 
         //main
-        if (!Task1) { if (RoomGameObject.transform.eulerAngles.x >= AmoreThanX) { if (transform.eulerAngles.x <= AlessThanX) { X = true; } else { X = false; } } else { X = false; } } else { X = false; }
-        if (!Task1) { if (RoomGameObject.transform.eulerAngles.y >= AmoreThanY) { if (transform.eulerAngles.y <= AlessThanY) { Y = true; } else { Y = false; } } else { Y = false; } } else { Y = false; }
-        if (!Task1) { if (RoomGameObject.transform.eulerAngles.z >= AmoreThanZ) { if (transform.eulerAngles.z <= AlessThanZ) { Z = true; } else { Z = false; } } else { Z = false; } } else { Z = false; }
+        if (!Task1) { if (RoomGameObject.transform.eulerAngles.x >= AmoreThanX) { if (RoomGameObject.transform.eulerAngles.x <= AlessThanX) { X = true; } else { X = false; } } else { X = false; } } else { X = false; }
+        if (!Task1) { if (RoomGameObject.transform.eulerAngles.y >= AmoreThanY) { if (RoomGameObject.transform.eulerAngles.y <= AlessThanY) { Y = true; } else { Y = false; } } else { Y = false; } } else { Y = false; }
+        if (!Task1) { if (RoomGameObject.transform.eulerAngles.z >= AmoreThanZ) { if (RoomGameObject.transform.eulerAngles.z <= AlessThanZ) { Z = true; } else { Z = false; } } else { Z = false; } } else { Z = false; }
 
         // This lights when at least one axis is in range. After solving, all three flags are
         // false, so it goes off.
@@ -182,15 +182,15 @@ public class Room_5 : MonoBehaviour {
 
         //Task 2!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!
         //Bar
-        if (!Task2) { if (RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX) { if (transform.eulerAngles.x <= BarBlessThanX) { Bar2X = true; } else { Bar2X = false; } } else { Bar2X = false; } } else { Bar2X = false; }
-        if (!Task2) { if (RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY) { if (transform.eulerAngles.y <= BarBlessThanY) { Bar2Y = true; } else { Bar2Y = false; } } else { Bar2Y = false; } } else { Bar2Y = false; }
-        if (!Task2) { if (RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ) { if (transform.eulerAngles.z <= BarBlessThanZ) { Bar2Z = true; } else { Bar2Z = false; } } else { Bar2Z = false; } } else { Bar2Z = false; }
+        if (!Task2) { if (RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX) { if (RoomGameObject.transform.eulerAngles.x <= BarBlessThanX) { Bar2X = true; } else { Bar2X = false; } } else { Bar2X = false; } } else { Bar2X = false; }
+        if (!Task2) { if (RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY) { if (RoomGameObject.transform.eulerAngles.y <= BarBlessThanY) { Bar2Y = true; } else { Bar2Y = false; } } else { Bar2Y = false; } } else { Bar2Y = false; }
+        if (!Task2) { if (RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ) { if (RoomGameObject.transform.eulerAngles.z <= BarBlessThanZ) { Bar2Z = true; } else { Bar2Z = false; } } else { Bar2Z = false; } } else { Bar2Z = false; }
         // The !Task2 guard hides the bar group for good once task 2 is solved.
         if (!Task2 && Bar2X && Bar2Y && Bar2Z) { BarGrp2.SetActive(true); } else { BarGrp2.SetActive(false); }
         //main
-        if (!Task2) { if (RoomGameObject.transform.eulerAngles.x >= BmoreThanX) { if (transform.eulerAngles.x <= BlessThanX) { X2 = true; } else { X2 = false; } } else { X2 = false; } } else { X2 = false; }
-        if (!Task2) { if (RoomGameObject.transform.eulerAngles.y >= BmoreThanY) { if (transform.eulerAngles.y <= BlessThanY) { Y2 = true; } else { Y2 = false; } } else { Y2 = false; } } else { Y2 = false; }
-        if (!Task2) { if (RoomGameObject.transform.eulerAngles.z >= BmoreThanZ) { if (transform.eulerAngles.z <= BlessThanZ) { Z2 = true; } else { Z2 = false; } } else { Z2 = false; } } else { Z2 = false; }
+        if (!Task2) { if (RoomGameObject.transform.eulerAngles.x >= BmoreThanX) { if (RoomGameObject.transform.eulerAngles.x <= BlessThanX) { X2 = true; } else { X2 = false; } } else { X2 = false; } } else { X2 = false; }
+        if (!Task2) { if (RoomGameObject.transform.eulerAngles.y >= BmoreThanY) { if (RoomGameObject.transform.eulerAngles.y <= BlessThanY) { Y2 = true; } else { Y2 = false; } } else { Y2 = false; } } else { Y2 = false; }
+        if (!Task2) { if (RoomGameObject.transform.eulerAngles.z >= BmoreThanZ) { if (RoomGameObject.transform.eulerAngles.z <= BlessThanZ) { Z2 = true; } else { Z2 = false; } } else { Z2 = false; } } else { Z2 = false; }
 
         // The bar rules match task 1: one axis lights the first bar, two light the second, and all
         // three solve.
@@ -201,14 +201,14 @@ public class Room_5 : MonoBehaviour {
 
         //Task 3!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!
         //Bar
-        if (!Task3) { if (RoomGameObject.transform.eulerAngles.x >= BarCmoreThanX) { if (transform.eulerAngles.x <= BarClessThanX) { Bar3X = true; } else { Bar3X = false; } } else { Bar3X = false; } } else { Bar3X = false; }
-        if (!Task3) { if (RoomGameObject.transform.eulerAngles.y >= BarCmoreThanY) { if (transform.eulerAngles.y <= BarClessThanY) { Bar3Y = true; } else { Bar3Y = false; } } else { Bar3Y = false; } } else { Bar3Y = false; }
-        if (!Task3) { if (RoomGameObject.transform.eulerAngles.z >= BarCmoreThanZ) { if (transform.eulerAngles.z <= BarClessThanZ) { Bar3Z = true; } else { Bar3Z = false; } } else { Bar3Z = false; } } else { Bar3Z = false; }
+        if (!Task3) { if (RoomGameObject.transform.eulerAngles.x >= BarCmoreThanX) { if (RoomGameObject.transform.eulerAngles.x <= BarClessThanX) { Bar3X = true; } else { Bar3X = false; } } else { Bar3X = false; } } else { Bar3X = false; }
+        if (!Task3) { if (RoomGameObject.transform.eulerAngles.y >= BarCmoreThanY) { if (RoomGameObject.transform.eulerAngles.y <= BarClessThanY) { Bar3Y = true; } else { Bar3Y = false; } } else { Bar3Y = false; } } else { Bar3Y = false; }
+        if (!Task3) { if (RoomGameObject.transform.eulerAngles.z >= BarCmoreThanZ) { if (RoomGameObject.transform.eulerAngles.z <= BarClessThanZ) { Bar3Z = true; } else { Bar3Z = false; } } else { Bar3Z = false; } } else { Bar3Z = false; }
         if (!Task3 && Bar3X && Bar3Y && Bar3Z) { BarGrp3.SetActive(true); } else { BarGrp3.SetActive(false); }
         //main
-        if (!Task3) { if (RoomGameObject.transform.eulerAngles.x >= CmoreThanX) { if (transform.eulerAngles.x <= ClessThanX) { X3 = true; } else { X3 = false; } } else { X3 = false; } } else { X3 = false; }
-        if (!Task3) { if (RoomGameObject.transform.eulerAngles.y >= CmoreThanY) { if (transform.eulerAngles.y <= ClessThanY) { Y3 = true; } else { Y3 = false; } } else { Y3 = false; } } else { Y3 = false; }
-        if (!Task3) { if (RoomGameObject.transform.eulerAngles.z >= CmoreThanZ) { if (transform.eulerAngles.z <= ClessThanZ) { Z3 = true; } else { Z3 = false; } } else { Z3 = false; } } else { Z3 = false; }
+        if (!Task3) { if (RoomGameObject.transform.eulerAngles.x >= CmoreThanX) { if (RoomGameObject.transform.eulerAngles.x <= ClessThanX) { X3 = true; } else { X3 = false; } } else { X3 = false; } } else { X3 = false; }
+        if (!Task3) { if (RoomGameObject.transform.eulerAngles.y >= CmoreThanY) { if (RoomGameObject.transform.eulerAngles.y <= ClessThanY) { Y3 = true; } else { Y3 = false; } } else { Y3 = false; } } else { Y3 = false; }
+        if (!Task3) { if (RoomGameObject.transform.eulerAngles.z >= CmoreThanZ) { if (RoomGameObject.transform.eulerAngles.z <= ClessThanZ) { Z3 = true; } else { Z3 = false; } } else { Z3 = false; } } else { Z3 = false; }
 
         if ((!Task3 && X3) || Y3 || Z3) { Bar3_1.enabled = true; } else { Bar3_1.enabled = false; }
         if ((!Task3 && X3 && Y3) || (Y3 && Z3) || (X3 && Z3)) { Bar3_2.enabled = true; } else { Bar3_2.enabled = false; }
@@ -217,14 +217,14 @@ public class Room_5 : MonoBehaviour {
 
         //Task 4!!!!!!!!!!!!!!!!!!!!!!!!!!!!!!
         //bar
-        if (!Task4) { if (RoomGameObject.transform.eulerAngles.x >= BarDmoreThanX) { if (transform.eulerAngles.x <= BarDlessThanX) { Bar4X = true; } else { Bar4X = false; } } else { Bar4X = false; } } else { Bar4X = false; }
-        if (!Task4) { if (RoomGameObject.transform.eulerAngles.y >= BarDmoreThanY) { if (transform.eulerAngles.y <= BarDlessThanY) { Bar4Y = true; } else { Bar4Y = false; } } else { Bar4Y = false; } } else { Bar4Y = false; }
-        if (!Task4) { if (RoomGameObject.transform.eulerAngles.z >= BarDmoreThanZ) { if (transform.eulerAngles.z <= BarDlessThanZ) { Bar4Z = true; } else { Bar4Z = false; } } else { Bar4Z = false; } } else { Bar4Z = false; }
+        if (!Task4) { if (RoomGameObject.transform.eulerAngles.x >= BarDmoreThanX) { if (RoomGameObject.transform.eulerAngles.x <= BarDlessThanX) { Bar4X = true; } else { Bar4X = false; } } else { Bar4X = false; } } else { Bar4X = false; }
+        if (!Task4) { if (RoomGameObject.transform.eulerAngles.y >= BarDmoreThanY) { if (RoomGameObject.transform.eulerAngles.y <= BarDlessThanY) { Bar4Y = true; } else { Bar4Y = false; } } else { Bar4Y = false; } } else { Bar4Y = false; }
+        if (!Task4) { if (RoomGameObject.transform.eulerAngles.z >= BarDmoreThanZ) { if (RoomGameObject.transform.eulerAngles.z <= BarDlessThanZ) { Bar4Z = true; } else { Bar4Z = false; } } else { Bar4Z = false; } } else { Bar4Z = false; }
         if (!Task4 && Bar4X && Bar4Y && Bar4Z) { BarGrp4.SetActive(true); } else { BarGrp4.SetActive(false); }
         //main
-        if (!Task4) { if (RoomGameObject.transform.eulerAngles.x >= DmoreThanX) { if (transform.eulerAngles.x <= DlessThanX) { X4 = true; } else { X4 = false; } } else { X4 = false; } } else { X4 = false; }
-        if (!Task4) { if (RoomGameObject.transform.eulerAngles.y >= DmoreThanY) { if (transform.eulerAngles.y <= DlessThanY) { Y4 = true; } else { Y4 = false; } } else { Y4 = false; } } else { Y4 = false; }
-        if (!Task4) { if (RoomGameObject.transform.eulerAngles.z >= DmoreThanZ) { if (transform.eulerAngles.z <= DlessThanZ) { Z4 = true; } else { Z4 = false; } } else { Z4 = false; } } else { Z4 = false; }
+        if (!Task4) { if (RoomGameObject.transform.eulerAngles.x >= DmoreThanX) { if (RoomGameObject.transform.eulerAngles.x <= DlessThanX) { X4 = true; } else { X4 = false; } } else { X4 = false; } } else { X4 = false; }
+        if (!Task4) { if (RoomGameObject.transform.eulerAngles.y >= DmoreThanY) { if (RoomGameObject.transform.eulerAngles.y <= DlessThanY) { Y4 = true; } else { Y4 = false; } } else { Y4 = false; } } else { Y4 = false; }
+        if (!Task4) { if (RoomGameObject.transform.eulerAngles.z >= DmoreThanZ) { if (RoomGameObject.transform.eulerAngles.z <= DlessThanZ) { Z4 = true; } else { Z4 = false; } } else { Z4 = false; } } else { Z4 = false; }
 
         if ((!Task4 && X4) || Y4 || Z4) { Bar4_1.enabled = true; } else { Bar4_1.enabled = false; }
         if ((!Task4 && X4 && Y4) || (Y4 && Z4) || (X4 && Z4)) { Bar4_2.enabled = true; } else { Bar4_2.enabled = false; }
@@ -235,14 +235,14 @@ public class Room_5 : MonoBehaviour {
 
         //Task 5!!!!!!!!!!!!!!!!!!!!!!!!!!!!1
         //Bar
-        if (!Task5) { if (RoomGameObject.transform.eulerAngles.x >= BarEmoreThanX) { if (transform.eulerAngles.x <= BarElessThanX) { Bar5X = true; } else { Bar5X = false; } } else { Bar5X = false; } } else { Bar5X = false; }
-        if (!Task5) { if (RoomGameObject.transform.eulerAngles.y >= BarEmoreThanY) { if (transform.eulerAngles.y <= BarElessThanY) { Bar5Y = true; } else { Bar5Y = false; } } else { Bar5Y = false; } } else { Bar5Y = false; }
-        if (!Task5) { if (RoomGameObject.transform.eulerAngles.z >= BarEmoreThanZ) { if (transform.eulerAngles.z <= BarElessThanZ) { Bar5Z = true; } else { Bar5Z = false; } } else { Bar5Z = false; } } else { Bar5Z = false; }
+        if (!Task5) { if (RoomGameObject.transform.eulerAngles.x >= BarEmoreThanX) { if (RoomGameObject.transform.eulerAngles.x <= BarElessThanX) { Bar5X = true; } else { Bar5X = false; } } else { Bar5X = false; } } else { Bar5X = false; }
+        if (!Task5) { if (RoomGameObject.transform.eulerAngles.y >= BarEmoreThanY) { if (RoomGameObject.transform.eulerAngles.y <= BarElessThanY) { Bar5Y = true; } else { Bar5Y = false; } } else { Bar5Y = false; } } else { Bar5Y = false; }
+        if (!Task5) { if (RoomGameObject.transform.eulerAngles.z >= BarEmoreThanZ) { if (RoomGameObject.transform.eulerAngles.z <= BarElessThanZ) { Bar5Z = true; } else { Bar5Z = false; } } else { Bar5Z = false; } } else { Bar5Z = false; }
         if (!Task5 && Bar5X && Bar5Y && Bar5Z) { BarGrp5.SetActive(true); } else { BarGrp5.SetActive(false); }
         //main
-        if (!Task5) { if (RoomGameObject.transform.eulerAngles.x >= EmoreThanX) { if (transform.eulerAngles.x <= ElessThanX) { X5 = true; } else { X5 = false; } } else { X5 = false; } } else { X5 = false; }
-        if (!Task5) { if (RoomGameObject.transform.eulerAngles.y >= EmoreThanY) { if (transform.eulerAngles.y <= ElessThanY) { Y5 = true; } else { Y5 = false; } } else { Y5 = false; } } else { Y5 = false; }
-        if (!Task5) { if (RoomGameObject.transform.eulerAngles.z >= EmoreThanZ) { if (transform.eulerAngles.z <= ElessThanZ) { Z5 = true; } else { Z5 = false; } } else { Z5 = false; } } else { Z5 = false; }
+        if (!Task5) { if (RoomGameObject.transform.eulerAngles.x >= EmoreThanX) { if (RoomGameObject.transform.eulerAngles.x <= ElessThanX) { X5 = true; } else { X5 = false; } } else { X5 = false; } } else { X5 = false; }
+        if (!Task5) { if (RoomGameObject.transform.eulerAngles.y >= EmoreThanY) { if (RoomGameObject.transform.eulerAngles.y <= ElessThanY) { Y5 = true; } else { Y5 = false; } } else { Y5 = false; } } else { Y5 = false; }
+        if (!Task5) { if (RoomGameObject.transform.eulerAngles.z >= EmoreThanZ) { if (RoomGameObject.transform.eulerAngles.z <= ElessThanZ) { Z5 = true; } else { Z5 = false; } } else { Z5 = false; } } else { Z5 = false; }
 
         if ((!Task5 && X5) || Y5 || Z5) { Bar5_1.enabled = true; } else { Bar5_1.enabled = false; }
         if ((!Task5 && X5 && Y5) || (Y5 && Z5) || (X5 && Z5)) { Bar5_2.enabled = true; } else { Bar5_2.enabled = false; }

@@ -110,17 +110,17 @@ public class Room_6 : MonoBehaviour
         {
             // Bounds are inclusive. An angle exactly equal to either bound counts as inside the
             // range.
-            if (RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX && transform.eulerAngles.x <= BarAlessThanX) { BarX = true; } else { BarX = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarAlessThanX) { BarX = true; } else { BarX = false; }
         }
         else { BarX = false; }
         if (Task1 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY && transform.eulerAngles.y <= BarAlessThanY) { BarY = true; } else { BarY = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarAlessThanY) { BarY = true; } else { BarY = false; }
         }
         else { BarY = false; }
         if (Task1 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ && transform.eulerAngles.z <= BarAlessThanZ) { BarZ = true; } else { BarZ = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarAlessThanZ) { BarZ = true; } else { BarZ = false; }
         }
         else { BarZ = false; }
 
@@ -130,17 +130,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task1 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= AmoreThanX && transform.eulerAngles.x <= AlessThanX) { X = true; } else { X = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= AmoreThanX && RoomGameObject.transform.eulerAngles.x <= AlessThanX) { X = true; } else { X = false; }
         }
         else { X = false; }
         if (Task1 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= AmoreThanY && transform.eulerAngles.y <= AlessThanY) { Y = true; } else { Y = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= AmoreThanY && RoomGameObject.transform.eulerAngles.y <= AlessThanY) { Y = true; } else { Y = false; }
         }
         else { Y = false; }
         if (Task1 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= AmoreThanZ && transform.eulerAngles.z <= AlessThanZ) { Z = true; } else { Z = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= AmoreThanZ && RoomGameObject.transform.eulerAngles.z <= AlessThanZ) { Z = true; } else { Z = false; }
         }
         else { Z = false; }
 
@@ -175,17 +175,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task2 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX && transform.eulerAngles.x <= BarBlessThanX) { Bar2X = true; } else { Bar2X = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarBlessThanX) { Bar2X = true; } else { Bar2X = false; }
         }
         else { Bar2X = false; }
         if (Task2 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY && transform.eulerAngles.y <= BarBlessThanY) { Bar2Y = true; } else { Bar2Y = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarBlessThanY) { Bar2Y = true; } else { Bar2Y = false; }
         }
         else { Bar2Y = false; }
         if (Task2 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ && transform.eulerAngles.z <= BarBlessThanZ) { Bar2Z = true; } else { Bar2Z = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarBlessThanZ) { Bar2Z = true; } else { Bar2Z = false; }
         }
         else { Bar2Z = false; }
 
@@ -193,17 +193,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task2 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= BmoreThanX && transform.eulerAngles.x <= BlessThanX) { X2 = true; } else { X2 = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= BmoreThanX && RoomGameObject.transform.eulerAngles.x <= BlessThanX) { X2 = true; } else { X2 = false; }
         }
         else { X2 = false; }
         if (Task2 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= BmoreThanY && transform.eulerAngles.y <= BlessThanY) { Y2 = true; } else { Y2 = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= BmoreThanY && RoomGameObject.transform.eulerAngles.y <= BlessThanY) { Y2 = true; } else { Y2 = false; }
         }
         else { Y2 = false; }
         if (Task2 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= BmoreThanZ && transform.eulerAngles.z <= BlessThanZ) { Z2 = true; } else { Z2 = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= BmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BlessThanZ) { Z2 = true; } else { Z2 = false; }
         }
         else { Z2 = false; }
 
@@ -227,17 +227,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task3 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= BarCmoreThanX && transform.eulerAngles.x <= BarClessThanX) { Bar3X = true; } else { Bar3X = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= BarCmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarClessThanX) { Bar3X = true; } else { Bar3X = false; }
         }
         else { Bar3X = false; }
         if (Task3 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= BarCmoreThanY && transform.eulerAngles.y <= BarClessThanY) { Bar3Y = true; } else { Bar3Y = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= BarCmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarClessThanY) { Bar3Y = true; } else { Bar3Y = false; }
         }
         else { Bar3Y = false; }
         if (Task3 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= BarCmoreThanZ && transform.eulerAngles.z <= BarClessThanZ) { Bar3Z = true; } else { Bar3Z = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= BarCmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarClessThanZ) { Bar3Z = true; } else { Bar3Z = false; }
         }
         else { Bar3Z = false; }
 
@@ -245,17 +245,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task3 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= CmoreThanX && transform.eulerAngles.x <= ClessThanX) { X3 = true; } else { X3 = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= CmoreThanX && RoomGameObject.transform.eulerAngles.x <= ClessThanX) { X3 = true; } else { X3 = false; }
         }
         else { X3 = false; }
         if (Task3 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= CmoreThanY && transform.eulerAngles.y <= ClessThanY) { Y3 = true; } else { Y3 = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= CmoreThanY && RoomGameObject.transform.eulerAngles.y <= ClessThanY) { Y3 = true; } else { Y3 = false; }
         }
         else { Y3 = false; }
         if (Task3 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= CmoreThanZ && transform.eulerAngles.z <= ClessThanZ) { Z3 = true; } else { Z3 = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= CmoreThanZ && RoomGameObject.transform.eulerAngles.z <= ClessThanZ) { Z3 = true; } else { Z3 = false; }
         }
         else { Z3 = false; }
 
@@ -279,17 +279,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task4 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= BarDmoreThanX && transform.eulerAngles.x <= BarDlessThanX) { Bar4X = true; } else { Bar4X = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= BarDmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarDlessThanX) { Bar4X = true; } else { Bar4X = false; }
         }
         else { Bar4X = false; }
         if (Task4 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= BarDmoreThanY && transform.eulerAngles.y <= BarDlessThanY) { Bar4Y = true; } else { Bar4Y = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= BarDmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarDlessThanY) { Bar4Y = true; } else { Bar4Y = false; }
         }
         else { Bar4Y = false; }
         if (Task4 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= BarDmoreThanZ && transform.eulerAngles.z <= BarDlessThanZ) { Bar4Z = true; } else { Bar4Z = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= BarDmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarDlessThanZ) { Bar4Z = true; } else { Bar4Z = false; }
         }
         else { Bar4Z = false; }
 
@@ -297,17 +297,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task4 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= DmoreThanX && transform.eulerAngles.x <= DlessThanX) { X4 = true; } else { X4 = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= DmoreThanX && RoomGameObject.transform.eulerAngles.x <= DlessThanX) { X4 = true; } else { X4 = false; }
         }
         else { X4 = false; }
         if (Task4 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= DmoreThanY && transform.eulerAngles.y <= DlessThanY) { Y4 = true; } else { Y4 = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= DmoreThanY && RoomGameObject.transform.eulerAngles.y <= DlessThanY) { Y4 = true; } else { Y4 = false; }
         }
         else { Y4 = false; }
         if (Task4 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= DmoreThanZ && transform.eulerAngles.z <= DlessThanZ) { Z4 = true; } else { Z4 = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= DmoreThanZ && RoomGameObject.transform.eulerAngles.z <= DlessThanZ) { Z4 = true; } else { Z4 = false; }
         }
         else { Z4 = false; }
 
@@ -333,17 +333,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task5 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= BarEmoreThanX && transform.eulerAngles.x <= BarElessThanX) { Bar5X = true; } else { Bar5X = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= BarEmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarElessThanX) { Bar5X = true; } else { Bar5X = false; }
         }
         else { Bar5X = false; }
         if (Task5 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= BarEmoreThanY && transform.eulerAngles.y <= BarElessThanY) { Bar5Y = true; } else { Bar5Y = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= BarEmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarElessThanY) { Bar5Y = true; } else { Bar5Y = false; }
         }
         else { Bar5Y = false; }
         if (Task5 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= BarEmoreThanZ && transform.eulerAngles.z <= BarElessThanZ) { Bar5Z = true; } else { Bar5Z = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= BarEmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarElessThanZ) { Bar5Z = true; } else { Bar5Z = false; }
         }
         else { Bar5Z = false; }
 
@@ -351,17 +351,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task5 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= EmoreThanX && transform.eulerAngles.x <= ElessThanX) { X5 = true; } else { X5 = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= EmoreThanX && RoomGameObject.transform.eulerAngles.x <= ElessThanX) { X5 = true; } else { X5 = false; }
         }
         else { X5 = false; }
         if (Task5 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= EmoreThanY && transform.eulerAngles.y <= ElessThanY) { Y5 = true; } else { Y5 = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= EmoreThanY && RoomGameObject.transform.eulerAngles.y <= ElessThanY) { Y5 = true; } else { Y5 = false; }
         }
         else { Y5 = false; }
         if (Task5 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= EmoreThanZ && transform.eulerAngles.z <= ElessThanZ) { Z5 = true; } else { Z5 = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= EmoreThanZ && RoomGameObject.transform.eulerAngles.z <= ElessThanZ) { Z5 = true; } else { Z5 = false; }
         }
         else { Z5 = false; }
 
@@ -384,17 +384,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task6 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= BarFmoreThanX && transform.eulerAngles.x <= BarFlessThanX) { Bar6X = true; } else { Bar6X = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= BarFmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarFlessThanX) { Bar6X = true; } else { Bar6X = false; }
         }
         else { Bar6X = false; }
         if (Task6 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= BarFmoreThanY && transform.eulerAngles.y <= BarFlessThanY) { Bar6Y = true; } else { Bar6Y = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= BarFmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarFlessThanY) { Bar6Y = true; } else { Bar6Y = false; }
         }
         else { Bar6Y = false; }
         if (Task6 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= BarFmoreThanZ && transform.eulerAngles.z <= BarFlessThanZ) { Bar6Z = true; } else { Bar6Z = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= BarFmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarFlessThanZ) { Bar6Z = true; } else { Bar6Z = false; }
         }
         else { Bar6Z = false; }
 
@@ -402,17 +402,17 @@ public class Room_6 : MonoBehaviour
 
         if (Task6 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.x >= FmoreThanX && transform.eulerAngles.x <= FlessThanX) { X6 = true; } else { X6 = false; }
+            if (RoomGameObject.transform.eulerAngles.x >= FmoreThanX && RoomGameObject.transform.eulerAngles.x <= FlessThanX) { X6 = true; } else { X6 = false; }
         }
         else { X6 = false; }
         if (Task6 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.y >= FmoreThanY && transform.eulerAngles.y <= FlessThanY) { Y6 = true; } else { Y6 = false; }
+            if (RoomGameObject.transform.eulerAngles.y >= FmoreThanY && RoomGameObject.transform.eulerAngles.y <= FlessThanY) { Y6 = true; } else { Y6 = false; }
         }
         else { Y6 = false; }
         if (Task6 == false)
         {
-            if (RoomGameObject.transform.eulerAngles.z >= FmoreThanZ && transform.eulerAngles.z <= FlessThanZ) { Z6 = true; } else { Z6 = false; }
+            if (RoomGameObject.transform.eulerAngles.z >= FmoreThanZ && RoomGameObject.transform.eulerAngles.z <= FlessThanZ) { Z6 = true; } else { Z6 = false; }
         }
         else { Z6 = false; }
 

@@ -295,20 +295,20 @@ public class Room_7 : MonoBehaviour
         // Eulers read back from Unity lie in 0 to 360, so each window only works when its
         // "moreThan" bound is at most its "lessThan" bound inside that span; a window that should
         // wrap past 0, such as 350 to 10, can never match with these two comparisons.
-        if (!Task1 && RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX && transform.eulerAngles.x <= BarAlessThanX)
+        if (!Task1 && RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarAlessThanX)
         {
             BarX = true;
         }
         else
             BarX = false;
-        if (!Task1 && RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY && transform.eulerAngles.y <= BarAlessThanY)
+        if (!Task1 && RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarAlessThanY)
         {
             BarY = true;
         }
         else
             BarY = false;
 
-        if (!Task1 && RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ && transform.eulerAngles.z <= BarAlessThanZ)
+        if (!Task1 && RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarAlessThanZ)
         {
             BarZ = true;
         }
@@ -325,20 +325,20 @@ public class Room_7 : MonoBehaviour
         else
             BarGrp.SetActive(false);
 
-        if (!Task1 && RoomGameObject.transform.eulerAngles.x >= AmoreThanX && transform.eulerAngles.x <= AlessThanX)
+        if (!Task1 && RoomGameObject.transform.eulerAngles.x >= AmoreThanX && RoomGameObject.transform.eulerAngles.x <= AlessThanX)
         {
             X = true;
         }
         else
             X = false;
-        if (!Task1 && RoomGameObject.transform.eulerAngles.y >= AmoreThanY && transform.eulerAngles.y <= AlessThanY)
+        if (!Task1 && RoomGameObject.transform.eulerAngles.y >= AmoreThanY && RoomGameObject.transform.eulerAngles.y <= AlessThanY)
         {
             Y = true;
         }
         else
             Y = false;
 
-        if (!Task1 && RoomGameObject.transform.eulerAngles.z >= AmoreThanZ && transform.eulerAngles.z <= AlessThanZ)
+        if (!Task1 && RoomGameObject.transform.eulerAngles.z >= AmoreThanZ && RoomGameObject.transform.eulerAngles.z <= AlessThanZ)
         {
             Z = true;
         }
@@ -385,20 +385,20 @@ public class Room_7 : MonoBehaviour
 
         // The second angle repeats the first angle's steps with the Bar-B and B bounds, Task2 and
         // hint index 1.
-        if (!Task2 && RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX && transform.eulerAngles.x <= BarBlessThanX)
+        if (!Task2 && RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarBlessThanX)
         {
             Bar2X = true;
         }
         else
             Bar2X = false;
-        if (!Task2 && RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY && transform.eulerAngles.y <= BarBlessThanY)
+        if (!Task2 && RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarBlessThanY)
         {
             Bar2Y = true;
         }
         else
             Bar2Y = false;
 
-        if (!Task2 && RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ && transform.eulerAngles.z <= BarBlessThanZ)
+        if (!Task2 && RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarBlessThanZ)
         {
             Bar2Z = true;
         }
@@ -412,20 +412,20 @@ public class Room_7 : MonoBehaviour
         else
             BarGrp2.SetActive(false);
 
-        if (!Task2 && RoomGameObject.transform.eulerAngles.x >= BmoreThanX && transform.eulerAngles.x <= BlessThanX)
+        if (!Task2 && RoomGameObject.transform.eulerAngles.x >= BmoreThanX && RoomGameObject.transform.eulerAngles.x <= BlessThanX)
         {
             X2 = true;
         }
         else
             X2 = false;
-        if (!Task2 && RoomGameObject.transform.eulerAngles.y >= BmoreThanY && transform.eulerAngles.y <= BlessThanY)
+        if (!Task2 && RoomGameObject.transform.eulerAngles.y >= BmoreThanY && RoomGameObject.transform.eulerAngles.y <= BlessThanY)
         {
             Y2 = true;
         }
         else
             Y2 = false;
 
-        if (!Task2 && RoomGameObject.transform.eulerAngles.z >= BmoreThanZ && transform.eulerAngles.z <= BlessThanZ)
+        if (!Task2 && RoomGameObject.transform.eulerAngles.z >= BmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BlessThanZ)
         {
             Z2 = true;
         }
@@ -464,20 +464,20 @@ public class Room_7 : MonoBehaviour
 
 
         // The third angle uses the Bar-C and C bounds, Task3 and hint index 2.
-        if (!Task3 && RoomGameObject.transform.eulerAngles.x >= BarCmoreThanX && transform.eulerAngles.x <= BarClessThanX)
+        if (!Task3 && RoomGameObject.transform.eulerAngles.x >= BarCmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarClessThanX)
         {
             Bar3X = true;
         }
         else
             Bar3X = false;
-        if (!Task3 && RoomGameObject.transform.eulerAngles.y >= BarCmoreThanY && transform.eulerAngles.y <= BarClessThanY)
+        if (!Task3 && RoomGameObject.transform.eulerAngles.y >= BarCmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarClessThanY)
         {
             Bar3Y = true;
         }
         else
             Bar3Y = false;
 
-        if (!Task3 && RoomGameObject.transform.eulerAngles.z >= BarCmoreThanZ && transform.eulerAngles.z <= BarClessThanZ)
+        if (!Task3 && RoomGameObject.transform.eulerAngles.z >= BarCmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarClessThanZ)
         {
             Bar3Z = true;
         }
@@ -491,20 +491,20 @@ public class Room_7 : MonoBehaviour
         else
             BarGrp3.SetActive(false);
 
-        if (!Task3 && RoomGameObject.transform.eulerAngles.x >= CmoreThanX && transform.eulerAngles.x <= ClessThanX)
+        if (!Task3 && RoomGameObject.transform.eulerAngles.x >= CmoreThanX && RoomGameObject.transform.eulerAngles.x <= ClessThanX)
         {
             X3 = true;
         }
         else
             X3 = false;
-        if (!Task3 && RoomGameObject.transform.eulerAngles.y >= CmoreThanY && transform.eulerAngles.y <= ClessThanY)
+        if (!Task3 && RoomGameObject.transform.eulerAngles.y >= CmoreThanY && RoomGameObject.transform.eulerAngles.y <= ClessThanY)
         {
             Y3 = true;
         }
         else
             Y3 = false;
 
-        if (!Task3 && RoomGameObject.transform.eulerAngles.z >= CmoreThanZ && transform.eulerAngles.z <= ClessThanZ)
+        if (!Task3 && RoomGameObject.transform.eulerAngles.z >= CmoreThanZ && RoomGameObject.transform.eulerAngles.z <= ClessThanZ)
         {
             Z3 = true;
         }
@@ -542,20 +542,20 @@ public class Room_7 : MonoBehaviour
             Bar3_3.enabled = false;
 
         // The fourth angle uses the Bar-D and D bounds, Task4 and hint index 3.
-        if (!Task4 && RoomGameObject.transform.eulerAngles.x >= BarDmoreThanX && transform.eulerAngles.x <= BarDlessThanX)
+        if (!Task4 && RoomGameObject.transform.eulerAngles.x >= BarDmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarDlessThanX)
         {
             Bar4X = true;
         }
         else
             Bar4X = false;
-        if (!Task4 && RoomGameObject.transform.eulerAngles.y >= BarDmoreThanY && transform.eulerAngles.y <= BarDlessThanY)
+        if (!Task4 && RoomGameObject.transform.eulerAngles.y >= BarDmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarDlessThanY)
         {
             Bar4Y = true;
         }
         else
             Bar4Y = false;
 
-        if (!Task4 && RoomGameObject.transform.eulerAngles.z >= BarDmoreThanZ && transform.eulerAngles.z <= BarDlessThanZ)
+        if (!Task4 && RoomGameObject.transform.eulerAngles.z >= BarDmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarDlessThanZ)
         {
             Bar4Z = true;
         }
@@ -569,20 +569,20 @@ public class Room_7 : MonoBehaviour
         else
             BarGrp4.SetActive(false);
 
-        if (!Task4 && RoomGameObject.transform.eulerAngles.x >= DmoreThanX && transform.eulerAngles.x <= DlessThanX)
+        if (!Task4 && RoomGameObject.transform.eulerAngles.x >= DmoreThanX && RoomGameObject.transform.eulerAngles.x <= DlessThanX)
         {
             X4 = true;
         }
         else
             X4 = false;
-        if (!Task4 && RoomGameObject.transform.eulerAngles.y >= DmoreThanY && transform.eulerAngles.y <= DlessThanY)
+        if (!Task4 && RoomGameObject.transform.eulerAngles.y >= DmoreThanY && RoomGameObject.transform.eulerAngles.y <= DlessThanY)
         {
             Y4 = true;
         }
         else
             Y4 = false;
 
-        if (!Task4 && RoomGameObject.transform.eulerAngles.z >= DmoreThanZ && transform.eulerAngles.z <= DlessThanZ)
+        if (!Task4 && RoomGameObject.transform.eulerAngles.z >= DmoreThanZ && RoomGameObject.transform.eulerAngles.z <= DlessThanZ)
         {
             Z4 = true;
         }
@@ -621,20 +621,20 @@ public class Room_7 : MonoBehaviour
             Bar4_3.enabled = false;
 
         // The fifth angle uses the Bar-E and E bounds, Task5 and hint index 4.
-        if (!Task5 && RoomGameObject.transform.eulerAngles.x >= BarEmoreThanX && transform.eulerAngles.x <= BarElessThanX)
+        if (!Task5 && RoomGameObject.transform.eulerAngles.x >= BarEmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarElessThanX)
         {
             Bar5X = true;
         }
         else
             Bar5X = false;
-        if (!Task5 && RoomGameObject.transform.eulerAngles.y >= BarEmoreThanY && transform.eulerAngles.y <= BarElessThanY)
+        if (!Task5 && RoomGameObject.transform.eulerAngles.y >= BarEmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarElessThanY)
         {
             Bar5Y = true;
         }
         else
             Bar5Y = false;
 
-        if (!Task5 && RoomGameObject.transform.eulerAngles.z >= BarEmoreThanZ && transform.eulerAngles.z <= BarElessThanZ)
+        if (!Task5 && RoomGameObject.transform.eulerAngles.z >= BarEmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarElessThanZ)
         {
             Bar5Z = true;
         }
@@ -648,20 +648,20 @@ public class Room_7 : MonoBehaviour
         else
             BarGrp5.SetActive(false);
 
-        if (!Task5 && RoomGameObject.transform.eulerAngles.x >= EmoreThanX && transform.eulerAngles.x <= ElessThanX)
+        if (!Task5 && RoomGameObject.transform.eulerAngles.x >= EmoreThanX && RoomGameObject.transform.eulerAngles.x <= ElessThanX)
         {
             X5 = true;
         }
         else
             X5 = false;
-        if (!Task5 && RoomGameObject.transform.eulerAngles.y >= EmoreThanY && transform.eulerAngles.y <= ElessThanY)
+        if (!Task5 && RoomGameObject.transform.eulerAngles.y >= EmoreThanY && RoomGameObject.transform.eulerAngles.y <= ElessThanY)
         {
             Y5 = true;
         }
         else
             Y5 = false;
 
-        if (!Task5 && RoomGameObject.transform.eulerAngles.z >= EmoreThanZ && transform.eulerAngles.z <= ElessThanZ)
+        if (!Task5 && RoomGameObject.transform.eulerAngles.z >= EmoreThanZ && RoomGameObject.transform.eulerAngles.z <= ElessThanZ)
         {
             Z5 = true;
         }
@@ -698,20 +698,20 @@ public class Room_7 : MonoBehaviour
             Bar5_3.enabled = false;
 
         // The sixth angle uses the Bar-F and F bounds, Task6 and hint index 5.
-        if (!Task6 && RoomGameObject.transform.eulerAngles.x >= BarFmoreThanX && transform.eulerAngles.x <= BarFlessThanX)
+        if (!Task6 && RoomGameObject.transform.eulerAngles.x >= BarFmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarFlessThanX)
         {
             Bar6X = true;
         }
         else
             Bar6X = false;
-        if (!Task6 && RoomGameObject.transform.eulerAngles.y >= BarFmoreThanY && transform.eulerAngles.y <= BarFlessThanY)
+        if (!Task6 && RoomGameObject.transform.eulerAngles.y >= BarFmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarFlessThanY)
         {
             Bar6Y = true;
         }
         else
             Bar6Y = false;
 
-        if (!Task6 && RoomGameObject.transform.eulerAngles.z >= BarFmoreThanZ && transform.eulerAngles.z <= BarFlessThanZ)
+        if (!Task6 && RoomGameObject.transform.eulerAngles.z >= BarFmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarFlessThanZ)
         {
             Bar6Z = true;
         }
@@ -725,20 +725,20 @@ public class Room_7 : MonoBehaviour
         else
             BarGrp6.SetActive(false);
 
-        if (!Task6 && RoomGameObject.transform.eulerAngles.x >= FmoreThanX && transform.eulerAngles.x <= FlessThanX)
+        if (!Task6 && RoomGameObject.transform.eulerAngles.x >= FmoreThanX && RoomGameObject.transform.eulerAngles.x <= FlessThanX)
         {
             X6 = true;
         }
         else
             X6 = false;
-        if (!Task6 && RoomGameObject.transform.eulerAngles.y >= FmoreThanY && transform.eulerAngles.y <= FlessThanY)
+        if (!Task6 && RoomGameObject.transform.eulerAngles.y >= FmoreThanY && RoomGameObject.transform.eulerAngles.y <= FlessThanY)
         {
             Y6 = true;
         }
         else
             Y6 = false;
 
-        if (!Task6 && RoomGameObject.transform.eulerAngles.z >= FmoreThanZ && transform.eulerAngles.z <= FlessThanZ)
+        if (!Task6 && RoomGameObject.transform.eulerAngles.z >= FmoreThanZ && RoomGameObject.transform.eulerAngles.z <= FlessThanZ)
         {
             Z6 = true;
         }
@@ -775,20 +775,20 @@ public class Room_7 : MonoBehaviour
             Bar6_3.enabled = false;
 
         // The seventh angle uses the Bar-G and G bounds, Task7 and hint index 6.
-        if (!Task7 && RoomGameObject.transform.eulerAngles.x >= BarGmoreThanX && transform.eulerAngles.x <= BarGlessThanX)
+        if (!Task7 && RoomGameObject.transform.eulerAngles.x >= BarGmoreThanX && RoomGameObject.transform.eulerAngles.x <= BarGlessThanX)
         {
             Bar7X = true;
         }
         else
             Bar7X = false;
-        if (!Task7 && RoomGameObject.transform.eulerAngles.y >= BarGmoreThanY && transform.eulerAngles.y <= BarGlessThanY)
+        if (!Task7 && RoomGameObject.transform.eulerAngles.y >= BarGmoreThanY && RoomGameObject.transform.eulerAngles.y <= BarGlessThanY)
         {
             Bar7Y = true;
         }
         else
             Bar7Y = false;
 
-        if (!Task7 && RoomGameObject.transform.eulerAngles.z >= BarGmoreThanZ && transform.eulerAngles.z <= BarGlessThanZ)
+        if (!Task7 && RoomGameObject.transform.eulerAngles.z >= BarGmoreThanZ && RoomGameObject.transform.eulerAngles.z <= BarGlessThanZ)
         {
             Bar7Z = true;
         }
@@ -802,20 +802,20 @@ public class Room_7 : MonoBehaviour
         else
             BarGrp7.SetActive(false);
 
-        if (!Task7 && RoomGameObject.transform.eulerAngles.x >= GmoreThanX && transform.eulerAngles.x <= GlessThanX)
+        if (!Task7 && RoomGameObject.transform.eulerAngles.x >= GmoreThanX && RoomGameObject.transform.eulerAngles.x <= GlessThanX)
         {
             X7 = true;
         }
         else
             X7 = false;
-        if (!Task7 && RoomGameObject.transform.eulerAngles.y >= GmoreThanY && transform.eulerAngles.y <= GlessThanY)
+        if (!Task7 && RoomGameObject.transform.eulerAngles.y >= GmoreThanY && RoomGameObject.transform.eulerAngles.y <= GlessThanY)
         {
             Y7 = true;
         }
         else
             Y7 = false;
 
-        if (!Task7 && RoomGameObject.transform.eulerAngles.z >= GmoreThanZ && transform.eulerAngles.z <= GlessThanZ)
+        if (!Task7 && RoomGameObject.transform.eulerAngles.z >= GmoreThanZ && RoomGameObject.transform.eulerAngles.z <= GlessThanZ)
         {
             Z7 = true;
         }

@@ -6,7 +6,7 @@ using UnityEngine.Advertisements;
 public class Room_8 : MonoBehaviour
 {
     /// <summary>
-    /// The room whose rotation the player changes. Each lower bound below is compared against this
+    /// The room whose rotation the player changes. Each bound below is compared against this
     /// transform's Euler angles.
     /// </summary>
     public Transform RoomGameObject;
@@ -326,10 +326,9 @@ public class Room_8 : MonoBehaviour
             // gives false.
             if (RoomGameObject.transform.eulerAngles.x >= BarAmoreThanX)
             {
-                // The upper bound is read from this component's own transform, while the lower
-                // bound is read from RoomGameObject. The two axis readings agree only when this
-                // script sits on the room object.
-                if (transform.eulerAngles.x <= BarAlessThanX)
+                // The upper bound is read from RoomGameObject too, so this script need not sit on
+                // the room object.
+                if (RoomGameObject.transform.eulerAngles.x <= BarAlessThanX)
                 {
                     BarX = true;
                 }
@@ -354,7 +353,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= BarAmoreThanY)
             {
-                if (transform.eulerAngles.y <= BarAlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= BarAlessThanY)
                 {
                     BarY = true;
                 }
@@ -377,7 +376,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= BarAmoreThanZ)
             {
-                if (transform.eulerAngles.z <= BarAlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= BarAlessThanZ)
                 {
                     BarZ = true;
                 }
@@ -411,7 +410,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= AmoreThanX)
             {
-                if (transform.eulerAngles.x <= AlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= AlessThanX)
                 {
                     X = true;
                 }
@@ -434,7 +433,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= AmoreThanY)
             {
-                if (transform.eulerAngles.y <= AlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= AlessThanY)
                 {
                     Y = true;
                 }
@@ -457,7 +456,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= AmoreThanZ)
             {
-                if (transform.eulerAngles.z <= AlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= AlessThanZ)
                 {
                     Z = true;
                 }
@@ -525,7 +524,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= BarBmoreThanX)
             {
-                if (transform.eulerAngles.x <= BarBlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= BarBlessThanX)
                 {
                     Bar2X = true;
                 }
@@ -548,7 +547,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= BarBmoreThanY)
             {
-                if (transform.eulerAngles.y <= BarBlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= BarBlessThanY)
                 {
                     Bar2Y = true;
                 }
@@ -571,7 +570,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= BarBmoreThanZ)
             {
-                if (transform.eulerAngles.z <= BarBlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= BarBlessThanZ)
                 {
                     Bar2Z = true;
                 }
@@ -603,7 +602,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= BmoreThanX)
             {
-                if (transform.eulerAngles.x <= BlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= BlessThanX)
                 {
                     X2 = true;
                 }
@@ -626,7 +625,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= BmoreThanY)
             {
-                if (transform.eulerAngles.y <= BlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= BlessThanY)
                 {
                     Y2 = true;
                 }
@@ -649,7 +648,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= BmoreThanZ)
             {
-                if (transform.eulerAngles.z <= BlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= BlessThanZ)
                 {
                     Z2 = true;
                 }
@@ -709,7 +708,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= BarCmoreThanX)
             {
-                if (transform.eulerAngles.x <= BarClessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= BarClessThanX)
                 {
                     Bar3X = true;
                 }
@@ -732,7 +731,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= BarCmoreThanY)
             {
-                if (transform.eulerAngles.y <= BarClessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= BarClessThanY)
                 {
                     Bar3Y = true;
                 }
@@ -755,7 +754,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= BarCmoreThanZ)
             {
-                if (transform.eulerAngles.z <= BarClessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= BarClessThanZ)
                 {
                     Bar3Z = true;
                 }
@@ -787,7 +786,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= CmoreThanX)
             {
-                if (transform.eulerAngles.x <= ClessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= ClessThanX)
                 {
                     X3 = true;
                 }
@@ -810,7 +809,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= CmoreThanY)
             {
-                if (transform.eulerAngles.y <= ClessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= ClessThanY)
                 {
                     Y3 = true;
                 }
@@ -833,7 +832,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= CmoreThanZ)
             {
-                if (transform.eulerAngles.z <= ClessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= ClessThanZ)
                 {
                     Z3 = true;
                 }
@@ -893,7 +892,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= BarDmoreThanX)
             {
-                if (transform.eulerAngles.x <= BarDlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= BarDlessThanX)
                 {
                     Bar4X = true;
                 }
@@ -916,7 +915,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= BarDmoreThanY)
             {
-                if (transform.eulerAngles.y <= BarDlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= BarDlessThanY)
                 {
                     Bar4Y = true;
                 }
@@ -939,7 +938,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= BarDmoreThanZ)
             {
-                if (transform.eulerAngles.z <= BarDlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= BarDlessThanZ)
                 {
                     Bar4Z = true;
                 }
@@ -971,7 +970,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= DmoreThanX)
             {
-                if (transform.eulerAngles.x <= DlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= DlessThanX)
                 {
                     X4 = true;
                 }
@@ -994,7 +993,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= DmoreThanY)
             {
-                if (transform.eulerAngles.y <= DlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= DlessThanY)
                 {
                     Y4 = true;
                 }
@@ -1017,7 +1016,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= DmoreThanZ)
             {
-                if (transform.eulerAngles.z <= DlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= DlessThanZ)
                 {
                     Z4 = true;
                 }
@@ -1078,7 +1077,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= BarEmoreThanX)
             {
-                if (transform.eulerAngles.x <= BarElessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= BarElessThanX)
                 {
                     Bar5X = true;
                 }
@@ -1101,7 +1100,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= BarEmoreThanY)
             {
-                if (transform.eulerAngles.y <= BarElessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= BarElessThanY)
                 {
                     Bar5Y = true;
                 }
@@ -1124,7 +1123,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= BarEmoreThanZ)
             {
-                if (transform.eulerAngles.z <= BarElessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= BarElessThanZ)
                 {
                     Bar5Z = true;
                 }
@@ -1156,7 +1155,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= EmoreThanX)
             {
-                if (transform.eulerAngles.x <= ElessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= ElessThanX)
                 {
                     X5 = true;
                 }
@@ -1179,7 +1178,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= EmoreThanY)
             {
-                if (transform.eulerAngles.y <= ElessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= ElessThanY)
                 {
                     Y5 = true;
                 }
@@ -1202,7 +1201,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= EmoreThanZ)
             {
-                if (transform.eulerAngles.z <= ElessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= ElessThanZ)
                 {
                     Z5 = true;
                 }
@@ -1262,7 +1261,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= BarFmoreThanX)
             {
-                if (transform.eulerAngles.x <= BarFlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= BarFlessThanX)
                 {
                     Bar6X = true;
                 }
@@ -1285,7 +1284,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= BarFmoreThanY)
             {
-                if (transform.eulerAngles.y <= BarFlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= BarFlessThanY)
                 {
                     Bar6Y = true;
                 }
@@ -1308,7 +1307,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= BarFmoreThanZ)
             {
-                if (transform.eulerAngles.z <= BarFlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= BarFlessThanZ)
                 {
                     Bar6Z = true;
                 }
@@ -1340,7 +1339,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= FmoreThanX)
             {
-                if (transform.eulerAngles.x <= FlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= FlessThanX)
                 {
                     X6 = true;
                 }
@@ -1363,7 +1362,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= FmoreThanY)
             {
-                if (transform.eulerAngles.y <= FlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= FlessThanY)
                 {
                     Y6 = true;
                 }
@@ -1386,7 +1385,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= FmoreThanZ)
             {
-                if (transform.eulerAngles.z <= FlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= FlessThanZ)
                 {
                     Z6 = true;
                 }
@@ -1445,7 +1444,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= BarGmoreThanX)
             {
-                if (transform.eulerAngles.x <= BarGlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= BarGlessThanX)
                 {
                     Bar7X = true;
                 }
@@ -1468,7 +1467,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= BarGmoreThanY)
             {
-                if (transform.eulerAngles.y <= BarGlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= BarGlessThanY)
                 {
                     Bar7Y = true;
                 }
@@ -1491,7 +1490,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= BarGmoreThanZ)
             {
-                if (transform.eulerAngles.z <= BarGlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= BarGlessThanZ)
                 {
                     Bar7Z = true;
                 }
@@ -1523,7 +1522,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= GmoreThanX)
             {
-                if (transform.eulerAngles.x <= GlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= GlessThanX)
                 {
                     X7 = true;
                 }
@@ -1546,7 +1545,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= GmoreThanY)
             {
-                if (transform.eulerAngles.y <= GlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= GlessThanY)
                 {
                     Y7 = true;
                 }
@@ -1569,7 +1568,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= GmoreThanZ)
             {
-                if (transform.eulerAngles.z <= GlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= GlessThanZ)
                 {
                     Z7 = true;
                 }
@@ -1628,7 +1627,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= BarHmoreThanX)
             {
-                if (transform.eulerAngles.x <= BarHlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= BarHlessThanX)
                 {
                     Bar8X = true;
                 }
@@ -1651,7 +1650,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= BarHmoreThanY)
             {
-                if (transform.eulerAngles.y <= BarHlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= BarHlessThanY)
                 {
                     Bar8Y = true;
                 }
@@ -1674,7 +1673,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= BarHmoreThanZ)
             {
-                if (transform.eulerAngles.z <= BarHlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= BarHlessThanZ)
                 {
                     Bar8Z = true;
                 }
@@ -1708,7 +1707,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.x >= HmoreThanX)
             {
-                if (transform.eulerAngles.x <= HlessThanX)
+                if (RoomGameObject.transform.eulerAngles.x <= HlessThanX)
                 {
                     X8 = true;
                 }
@@ -1731,7 +1730,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.y >= HmoreThanY)
             {
-                if (transform.eulerAngles.y <= HlessThanY)
+                if (RoomGameObject.transform.eulerAngles.y <= HlessThanY)
                 {
                     Y8 = true;
                 }
@@ -1754,7 +1753,7 @@ public class Room_8 : MonoBehaviour
         {
             if (RoomGameObject.transform.eulerAngles.z >= HmoreThanZ)
             {
-                if (transform.eulerAngles.z <= HlessThanZ)
+                if (RoomGameObject.transform.eulerAngles.z <= HlessThanZ)
                 {
                     Z8 = true;
                 }

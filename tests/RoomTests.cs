@@ -20,7 +20,7 @@ public class RoomTests {
     static int Beeps(MonoBehaviour room) => Get<AudioSource>(room, "Beep")?.playCount ?? 0;
 
     static void TurnTo(MonoBehaviour room, float x, float y) {
-        var angles = room.transform.eulerAngles;
+        var angles = Scenes.RoomOf(room).eulerAngles;
         Scenes.Frame(y - angles.y, x - angles.x, true);
     }
 
@@ -36,6 +36,9 @@ public class RoomTests {
         var hints = name != "Room_4";
         for (var k = 1; k <= props.Length; k++) {
             Assert.False(PausePanel.Pause.FinishPanel.activeSelf);
+            // Past the solve window's upper bounds, inside the near window.
+            TurnTo(room, 40 * k + 10, 40 * k + 10);
+            Assert.NotEqual(Color.white, Get<Image>(room, "PuzzleCount" + k).color);
             TurnTo(room, 40 * k, 40 * k);
             Assert.Equal(Color.white, Get<Image>(room, "PuzzleCount" + k).color);
             Assert.False(Shown(room, props[k - 1] + "Before"));
@@ -43,7 +46,7 @@ public class RoomTests {
             Assert.Equal(hints ? k : 0, Beeps(room));
             Assert.Equal(props.Select((_, i) => hints && i < k), HintSystem.hintSystem.puzzleCount);
         }
-        Assert.True(room.GetComponent<RotateObject>().Stop);
+        Assert.True(Scenes.RoomOf(room).GetComponent<RotateObject>().Stop);
         Assert.True(PausePanel.Pause.FinishPanel.activeSelf);
     }
 
@@ -51,14 +54,14 @@ public class RoomTests {
     public void DraggingTurnsTheRoomOnlyWhileTheButtonIsHeldAndNotOnceItIsFinished() {
         var room = Scenes.Load("Room_4");
         Scenes.Frame(30, 10, true);
-        Assert.Equal(new Vector3(10, 30, 0), room.transform.eulerAngles);
+        Assert.Equal(new Vector3(10, 30, 0), Scenes.RoomOf(room).eulerAngles);
         Scenes.Frame(30, 10, false);
-        Assert.Equal(new Vector3(10, 30, 0), room.transform.eulerAngles);
+        Assert.Equal(new Vector3(10, 30, 0), Scenes.RoomOf(room).eulerAngles);
         TurnTo(room, 40, 40);
         TurnTo(room, 80, 80);
         Assert.True(PausePanel.Pause.FinishPanel.activeSelf);
         Scenes.Frame(30, 10, true);
-        Assert.Equal(new Vector3(80, 80, 0), room.transform.eulerAngles);
+        Assert.Equal(new Vector3(80, 80, 0), Scenes.RoomOf(room).eulerAngles);
     }
 
     [Theory]
