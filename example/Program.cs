@@ -69,7 +69,7 @@ public static class Scenes {
     }
 
     /// <summary>What the player sees of a room, by field name: new or changed entries are what changed.</summary>
-    public static Dictionary<string, string> Look(MonoBehaviour room) {
+    static Dictionary<string, string> Look(MonoBehaviour room) {
         var seen = new Dictionary<string, string>();
         foreach (var field in room.GetType().GetFields()) {
             switch (field.GetValue(room)) {

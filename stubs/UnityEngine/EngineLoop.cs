@@ -24,7 +24,6 @@ namespace UnityEngine {
             behaviours.Clear();
             routines.Clear();
             frame = 0;
-            Time.deltaTime = 0;
             Time.timeScale = 1;
             Input.Clear();
             SceneManager.requestedScene = null;
@@ -33,7 +32,7 @@ namespace UnityEngine {
         /// <summary>Runs one frame that lasts the given unscaled seconds.</summary>
         public static void Step(float seconds) {
             frame++;
-            Time.deltaTime = seconds * Time.timeScale;
+            var scaled = seconds * Time.timeScale;
             foreach (var behaviour in Live().Where(b => !b.started)) {
                 behaviour.started = true;
                 Call(behaviour, "Start");
@@ -42,7 +41,7 @@ namespace UnityEngine {
             foreach (var routine in routines.ToArray()) {
                 if (routine.wait > 0) {
                     // A wait counts the frame it began in, so WaitForSeconds(7) ends after 7 s of frames.
-                    routine.wait -= Time.deltaTime;
+                    routine.wait -= scaled;
                     if (routine.wait > 0) continue;
                 } else if (routine.frame == frame) {
                     continue;

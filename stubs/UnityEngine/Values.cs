@@ -25,8 +25,6 @@ namespace UnityEngine {
     }
 
     public static class Time {
-        /// <summary>The current frame's length in scaled seconds.</summary>
-        public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1;
     }
 
